@@ -85,7 +85,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     {
                         // If the restart throws, the error is swallowed and the registration form
                         // remains open.
-                        Application.Restart();
+                        System.Windows.Forms.Application.Restart();
                     }
                     catch { }
                 }

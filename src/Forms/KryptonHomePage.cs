@@ -58,7 +58,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
                     // Application.Restart ends this process and starts a fresh one, which goes
                     // back to the login path.
-                    Application.Restart();
+                    System.Windows.Forms.Application.Restart();
                 }
             }
 
@@ -541,7 +541,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             if (MessageBox.Show("Are you sure you want to logout?", "Logout", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Application.Restart();
+                System.Windows.Forms.Application.Restart();
             }
 
         }

@@ -168,7 +168,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 }
                 MessageBox.Show("Your account has been deleted.", "Account Deletion", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 //Restart Program: Kick user out of application
-                Application.Restart();
+                System.Windows.Forms.Application.Restart();
             }
         }
 
