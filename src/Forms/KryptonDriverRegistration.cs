@@ -100,7 +100,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             }
         }
 
-        private void CancelButton_Click(object sender, EventArgs e) { }
+        private void CancelButton_Click(object sender, EventArgs e) { this.Close(); }
 
         private void EmailBox_TextChanged(object sender, EventArgs e)
         {

@@ -56,7 +56,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         private void SponsorApplyLink_LinkClicked(object sender, EventArgs e)
         {
             // Open sponsor registration
-            FormsController.formControl.SponsorAccountCreation_Create(false);
+            new sponsorAccountCreationPage().Show();
         }
 
         private void LoginButton_Click(object sender, EventArgs e)

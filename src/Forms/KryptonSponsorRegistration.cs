@@ -104,6 +104,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         private void CancelButton_Click(object sender, EventArgs e)
         {
+            FormsController.formControl.SponsorAccountCreation_Delete();
         }
 
         /// <summary>

@@ -73,8 +73,9 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 db.spGST_PasswordRecoveryReset(EmailBox.Text, resetCode, PasswordBox.Text, errorno);
 
                 object output = errorno.Value;
-                if (output is int intOut)
+                if (output is int intOut && intOut == 1)
                 {
+                    Classes.FormsController.formControl.PasswordResetForm_Delete();
                 }
 
             }
