@@ -1,6 +1,7 @@
 using System;
 using System.Net.Mail;
 using System.Windows.Forms;
+using DriverIncentiveProgram_Telnoren.Classes;
 
 namespace DriverIncentiveProgram_Telnoren.Forms
 {
@@ -52,13 +53,13 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 // store values under the wrong fields with no error.
                 entities.spADM_CreateAccountForAdmin(Username, Password, Email, Phone, FirstName, LastName);
             }
-            
-            return;
+
+            FormsController.formControl.AdminAccountCreation_Delete();
         }
 
         private void CancelButton_Click(object sender, EventArgs e)
         {
-            return;
+            FormsController.formControl.AdminAccountCreation_Delete();
         }
 
 

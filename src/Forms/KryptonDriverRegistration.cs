@@ -100,7 +100,14 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             }
         }
 
-        private void CancelButton_Click(object sender, EventArgs e) { this.Close(); }
+        private void CancelButton_Click(object sender, EventArgs e)
+        {
+            // As after a submit: an admin's form only hides, a guest's closes back to the login.
+            if (otherCreate)
+                this.Hide();
+            else
+                this.Close();
+        }
 
         private void EmailBox_TextChanged(object sender, EventArgs e)
         {

@@ -42,6 +42,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             this.accounts_ListBox = new System.Windows.Forms.ListBox();
             this.addSponsorButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.addDriverButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.addAdminButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.driverInfo_Page = new ComponentFactory.Krypton.Navigator.KryptonPage();
             this.sponsoredDrivers_Listbox = new System.Windows.Forms.ListBox();
             this.reports_Button = new ComponentFactory.Krypton.Toolkit.KryptonButton();
@@ -260,6 +261,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             this.AccountManagePage.Controls.Add(this.accounts_ListBox);
             this.AccountManagePage.Controls.Add(this.addSponsorButton);
             this.AccountManagePage.Controls.Add(this.addDriverButton);
+            this.AccountManagePage.Controls.Add(this.addAdminButton);
             this.AccountManagePage.Flags = 65534;
             this.AccountManagePage.LastVisibleSet = true;
             this.AccountManagePage.Margin = new System.Windows.Forms.Padding(4);
@@ -303,6 +305,16 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             this.addDriverButton.TabIndex = 2;
             this.addDriverButton.Values.Text = "Add Driver";
             this.addDriverButton.Click += new System.EventHandler(this.addDriverButton_Click);
+            // 
+            // addAdminButton
+            // 
+            this.addAdminButton.Location = new System.Drawing.Point(629, 411);
+            this.addAdminButton.Margin = new System.Windows.Forms.Padding(4);
+            this.addAdminButton.Name = "addAdminButton";
+            this.addAdminButton.Size = new System.Drawing.Size(180, 31);
+            this.addAdminButton.TabIndex = 1;
+            this.addAdminButton.Values.Text = "Add Admin";
+            this.addAdminButton.Click += new System.EventHandler(this.addAdminButton_Click);
             // 
             // driverInfo_Page
             // 
@@ -978,6 +990,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         private System.Windows.Forms.BindingSource vwDRVDriverSponsorshipsBindingSource2;
         private ComponentFactory.Krypton.Toolkit.KryptonButton addSponsorButton;
         private ComponentFactory.Krypton.Toolkit.KryptonButton addDriverButton;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton addAdminButton;
         private DriverPipelineDBDataSet driverPipelineDBDataSet;
         private System.Windows.Forms.BindingSource catalogBindingSource;
         private DriverIncentiveProgram_Telnoren.DriverPipelineDBDataSetTableAdapters.CatalogTableAdapter catalogTableAdapter;
