@@ -279,7 +279,8 @@ CREATE OR REPLACE FUNCTION caller_is_admin() RETURNS boolean
         OR EXISTS (SELECT 1 FROM pg_roles r WHERE r.rolname = session_user AND r.rolsuper)
 $$;
 
--- Points an item costs at its sponsor: its dollar price over the sponsor's point value, rounded up.
+-- Points an item costs at its sponsor: its dollar price over the sponsor's point value, rounded up
+-- (checkOutPage.dollarsToPoints shows the same).
 CREATE OR REPLACE FUNCTION item_points(p_productid integer) RETURNS integer
     LANGUAGE sql STABLE AS $$
     SELECT ceil(c.price::numeric / coalesce(nullif(s.pointval, 0), 0.01)::numeric)::integer
@@ -385,12 +386,6 @@ CREATE OR REPLACE FUNCTION fnspo_getorderdetails(userid integer) RETURNS SETOF o
     WHERE o.userid = $1 AND o.ordered <> '1'
       AND (caller_sponsorid() IS NULL OR o.sponsorid = caller_sponsorid())
     ORDER BY o.orderid
-$$;
-
--- Points the item costs the driver (what spdrv_placeorder takes).
-CREATE OR REPLACE FUNCTION fndrv_getitempoints(productid integer) RETURNS TABLE (points integer)
-    LANGUAGE sql STABLE SECURITY DEFINER AS $$
-    SELECT item_points($1) WHERE EXISTS (SELECT 1 FROM catalog c WHERE c.productid = $1)
 $$;
 
 -- ---------------------------------------------------------------------------------------------

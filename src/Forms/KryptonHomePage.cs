@@ -20,7 +20,8 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         readonly string dbConnection;
         readonly DatabaseController.AccountType UserRole;
 
-        private List<Catalog> LocalCart;
+        // The driver's cart; checkOutPage reads it through FormsController.formControl.kryptonHome.
+        public List<Catalog> LocalCart;
         bool catSwitch;
         private users[] userList;
         private users[] mySponsList;
@@ -144,8 +145,8 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                             bool activeSponsorError = false;
 
                             // If the driver has no active sponsor, First() throws. The catch turns
-                            // that into a flag, and both boxes are then left blank instead of
-                            // failing the whole load.
+                            // that into a flag, and both boxes and the header label are then
+                            // left blank instead of failing the whole load.
                             try
                             {
                                 sponsorID = db.vwDRV_GetCurrentActiveSponsor.First().SponsorID;
@@ -160,6 +161,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                             {
                                 currActiveSponsor_TextBox.Text = "";
                                 currPoints_Output.Text = "";
+                                SponsorLabel.Text = "";
                             }
                             else
                             {
@@ -414,8 +416,18 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     
                     int sponsorID = db.vwDRV_GetCurrentActiveSponsor.First().SponsorID;
                     currActiveSponsor_TextBox.Text = db.fnDRV_GetSponsorInfo(sponsorID).First().SponsorName;
+                    SponsorLabel.Text = "Current Sponsor: " + currActiveSponsor_TextBox.Text;
 
                     currPoints_Output.Text = db.vwDRV_GetCurrentActiveSponsor.First().Points.ToString();
+
+                    // The catalog tab and the cart follow the active sponsor.
+                    itemsContainer_Panel.Controls.Clear();
+                    foreach (vwDRV_GetSponsorCatalog vDA in db.vwDRV_GetSponsorCatalog)
+                    {
+                        createItemContainer(vDA.ItemName, float.Parse(vDA.Price), vDA.Description, 1, vDA.ProductID);
+                    }
+                    LocalCart.Clear();
+                    checkout_Button.Text = "Checkout (0)";
 
                 }
                
@@ -597,10 +609,17 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         }
 
-        //--------------------------- Temporary Button to add to cart
+        //--------------------------- Add to cart
 
         public void addToCart(object sender, EventArgs e)
         {
+            int productID = (int)((cartButton)sender).productIDVal;
+            using (DriverDBEntities db = new DriverDBEntities(dbConnection))
+            {
+                vwDRV_GetSponsorCatalog item = db.vwDRV_GetSponsorCatalog.First(c => c.ProductID == productID);
+                LocalCart.Add(new Catalog { SponsorID = item.SponsorID, ProductID = item.ProductID, Price = item.Price, ItemName = item.ItemName, Description = item.Description });
+            }
+            checkout_Button.Text = "Checkout (" + LocalCart.Count + ")";
         }
 
         private void catalogSwitch_Button_Click(object sender, EventArgs e)

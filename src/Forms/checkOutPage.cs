@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -6,16 +7,18 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Net.Mail;
 using ComponentFactory.Krypton.Toolkit;
+using DriverIncentiveProgram_Telnoren.Classes;
 
 namespace DriverIncentiveProgram_Telnoren.Forms
 {
     /// <summary>
-    /// Checkout screen; only placing an order has behaviour, and that is limited to the
-    /// confirmation email.
+    /// Checkout screen for the home page's cart: the items in points, the total, the points left and
+    /// the active shipping address; placing the order records it and sends the confirmation email.
     /// </summary>
     public class checkOutPage : KryptonForm
     {
         private string dbconnect;
+        private List<Catalog> cart = FormsController.formControl.kryptonHome.LocalCart;
 
         private System.ComponentModel.IContainer components;
         private DriverPipelineDBDataSet driverPipelineDBDataSet;
@@ -47,16 +50,31 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         private void checkOutPage_Load(object sender, EventArgs e)
         {
-
+            generateContainers();
+            using (DriverDBEntities db = new DriverDBEntities(dbconnect))
+            {
+                // No active address leaves the boxes empty.
+                foreach (vwDRV_GetActiveAddress address in db.vwDRV_GetActiveAddress)
+                {
+                    street_Textbox.Text = address.AddressL1 + ", " + address.City;
+                    state_Textbox.Text = address.State;
+                    zipcode_Textbox.Text = address.Zip;
+                }
+            }
         }
 
         /// <summary>
-        /// Sends the confirmation email when the profile's order update alert setting equals 1.
+        /// Records one order per cart item (spDRV_PlaceOrder takes its points), then sends the
+        /// confirmation email when the profile's order update alert setting equals 1.
         /// </summary>
         private void placeOrder_Button_Click(object sender, EventArgs e)
         {
             using (DriverDBEntities db = new DriverDBEntities(dbconnect))
             {
+                foreach (Catalog item in cart)
+                {
+                    db.spDRV_PlaceOrder(item.ProductID);
+                }
                 // Takes the first row of the shared profile view with no filter, so the recipient
                 // depends on what that view returns; First throws if it is empty.
                 var query = db.vwSharedProfileElements.First();
@@ -75,25 +93,48 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     db.spSendMail(email, "Your order has been placed!", "Your order has been placed! You will receive an email later when your order has been processed!");
                 }
             }
+            // The refreshed home page starts with an empty cart and shows the new points.
+            FormsController.formControl.KryptonHome_Refresh(dbconnect);
+            Close();
         }
 
         private void changeAddress_Button_Click(object sender, EventArgs e)
         {
-
-        }
-
-        private void generateContainers()
-        {
-
+            FormsController.formControl.shippingAddresses_Create(dbconnect);
         }
 
         /// <summary>
-        /// Currently returns 0 for every input.
+        /// One line per cart item with its price in points, then the total and the points left at the
+        /// active sponsor.
+        /// </summary>
+        private void generateContainers()
+        {
+            float total = 0, pointsLeft;
+            using (DriverDBEntities db = new DriverDBEntities(dbconnect))
+            {
+                foreach (Catalog item in cart)
+                {
+                    float points = dollarsToPoints(float.Parse(item.Price), (float)db.fnDRV_GetSponsorInfo(item.SponsorID).First().PointVal);
+                    KryptonLabel line = new KryptonLabel();
+                    line.Text = item.ItemName + " | $" + item.Price + " | " + points + " points";
+                    order_Flowpanel.Controls.Add(line);
+                    order_Flowpanel.SetFlowBreak(line, true);
+                    total += points;
+                }
+                // No active sponsor (an empty cart) counts as 0 points.
+                pointsLeft = db.vwDRV_GetCurrentActiveSponsor.Select(s => s.Points).FirstOrDefault() - total;
+            }
+            totalPoints_Label.Text = "Total Points (" + cart.Count + " Items): " + total + " points";
+            pointsAfterwards_Label.Text = "Total Points After Purchase: " + pointsLeft + " points";
+        }
+
+        /// <summary>
+        /// Dollars over the sponsor's point value (the dollars one point is worth), rounded up, as
+        /// spDRV_PlaceOrder takes them; the decimals keep 12.99 / 0.01 at 1299.
         /// </summary>
         private float dollarsToPoints(float dollars, float points)
         {
-
-            return 0;
+            return (float)Math.Ceiling((decimal)dollars / (decimal)points);
         }
 
         protected override void Dispose(bool disposing)

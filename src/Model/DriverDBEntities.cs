@@ -139,16 +139,6 @@ namespace DriverIncentiveProgram_Telnoren
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<fnSPO_GetOrderDetails_Result>("[DriverDBEntities].[fnSPO_GetOrderDetails](@userID)", userIDParameter);
         }
 
-        [DbFunction("DriverDBEntities", "fnDRV_GetItemPoints")]
-        public virtual IQueryable<fnDRV_GetItemPoints_Result> fnDRV_GetItemPoints(Nullable<int> productID)
-        {
-            var productIDParameter = productID.HasValue ?
-                new ObjectParameter("productID", productID) :
-                new ObjectParameter("productID", typeof(int));
-
-            return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<fnDRV_GetItemPoints_Result>("[DriverDBEntities].[fnDRV_GetItemPoints](@productID)", productIDParameter);
-        }
-
         public virtual int spADM_AddSponsorships(Nullable<int> sponsorID, Nullable<int> userID)
         {
             var sponsorIDParameter = sponsorID.HasValue ?
