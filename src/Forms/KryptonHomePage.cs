@@ -649,7 +649,9 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     foreach (vwSPO_GetCatalog vC in vCs)
                     {
                         Console.WriteLine("Item get");
-                        populateCat(vC.ItemName,"Available", vC.Price, vC.Description, vC.ProductID, vC.Image) ;
+                        // The tile carries the marketplace product code, as the search tiles do;
+                        // removeFromCat passes it to spSPO_RemoveFromCatalog.
+                        populateCat(vC.ItemName,"Available", vC.Price, vC.Description, long.Parse(vC.ProductCode), vC.Image) ;
                     }
                 }               
             }

@@ -65,6 +65,34 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             }
             else if (reportChoice == "Purchases")
             {
+                Console.WriteLine("Generating Purchases Report");
+                string[] purchases;
+                using (DriverDBEntities context = new DriverDBEntities(dbconnect))
+                {
+                    List<vwSPO_GeneratePurchaseReport> items = context.vwSPO_GeneratePurchaseReport.ToList();
+                    int count = 0;
+                    // Slot 0 is the header, then one slot per purchased item, and the last slot
+                    // the total: 3 items give 5 entries.
+                    purchases = new string[items.Count + 2];
+
+                    purchases[count] = "Purchase Report Generated On: " + DateTime.Now.TimeOfDay;
+                    count++;
+
+                    decimal total = 0;
+                    foreach (var item in items)
+                    {
+                        purchases[count] = "Item: " + item.ItemName + "\n | Product Number: " + item.ProductCode
+                            + "\n | Price: $" + item.Price + "\n\n";
+                        total += decimal.Parse(item.Price);
+                        count++;
+                    }
+
+                    purchases[count] = "Total Spent: $" + total;
+
+                    File.WriteAllLines("C:\\Users\\Public\\PurchasesReport.txt", purchases);
+
+                    MessageBox.Show("Your report has been compiled at in your public folder as PurchasesReport.txt", "Report Compiled", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
             else if (reportChoice == "Points")
             {
@@ -107,7 +135,8 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         }
         
         /// <summary>
-        /// Fills the totals when the form opens. An empty view shows 0 drivers and 0 points.
+        /// Fills the totals when the form opens. An empty view shows 0 drivers, 0 points and 0
+        /// purchases.
         /// </summary>
         private void ReportsPage_Load(object sender, EventArgs e)
         {
@@ -121,6 +150,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 }
                 totalPoints_Textbox.Text = points.ToString();
                 totalDrivers_Textbox.Text = drivers.Count().ToString();
+                totalPurchases_TextBox.Text = context.vwSPO_GeneratePurchaseReport.Count().ToString();
             }
         }
     }

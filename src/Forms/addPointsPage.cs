@@ -40,9 +40,12 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         {
             using (var context = new DriverDBEntities(this.dbconnect))
             {
-                // int.Parse throws on empty or non-numeric text, so the form stays open and no
-                // points are added; a negative value deducts points.
-                int numPoints = int.Parse(this.pointsToAdd_Textbox.Text);
+                // Empty or non-numeric text leaves the form open with no points added; a negative
+                // value deducts points.
+                if (!int.TryParse(this.pointsToAdd_Textbox.Text, out int numPoints))
+                {
+                    return;
+                }
                 // Points are applied before any email is sent, so a mail failure cannot undo the
                 // balance change.
                 context.spAddPointsToDriver(numPoints, this.userID);
