@@ -681,7 +681,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         {
             // The entry at each position is passed for the list item at the same SelectedIndex.
             // Any change to category_Listbox's items must be made here as well.
-            int[] categoryIDs = { 267, 12576, 11450, 1, 293, 281, 26395, 11700, 281, 11232, 11233, 888, 220, 3252 };
+            int[] categoryIDs = { 0, 267, 12576, 11450, 1, 293, 281, 14308, 26395, 11700, 281, 11232, 11233, 888, 220, 3252 };
             error_Label.Text = "Searching...";
             // Any failure, including an index outside the array, only shows the retry message.
             try
