@@ -70,12 +70,6 @@ class Handler(BaseHTTPRequestHandler):
         base = 'http://127.0.0.1:%d' % self.server.server_address[1]
         if url.path.startswith('/img/'):
             return self.send(200, 'image/png', PNG)
-        if url.path.startswith('/item/'):
-            found = [i for i in ITEMS if i['itemId'] == url.path[len('/item/'):]]
-            if not found:
-                return self.send(404, 'text/plain', b'No such item')
-            page = '<html><body><h1>%s</h1><p>%s</p></body></html>' % (found[0]['title'], found[0]['subtitle'])
-            return self.send(200, 'text/html; charset=utf-8', page.encode())
         query = parse_qs(url.query)
         operation = query.get('OPERATION-NAME', [''])[0]
         if operation not in ('findItemsByKeywords', 'findItemsByCategory'):
