@@ -2,7 +2,7 @@
 -- the table-valued functions (fn*) and the stored procedures (sp*, written as functions).
 --
 -- Load as the superuser into a fresh database `driverpipelinedb`, in this order:
---   stubs/SqlServer/tsql.sql, stubs/dbmail.sql, db/schema.sql, db/ebay.sql
+--   stubs/dbmail.sql, db/schema.sql, db/ebay.sql
 -- The procedures run as their owner (SECURITY DEFINER) and create the users' login roles, so the owner
 -- must be the superuser that loads this file.
 --

@@ -21,7 +21,7 @@ su postgres -c "$bin/pg_ctl -D '$data' -l '$data/server.log' -o \"-p $port -k '$
   su postgres -c "$bin/pg_ctl -D '$data' -l '$data/server.log' -o \"-p $port -k '$data' -c listen_addresses=127.0.0.1\" -w start" >/dev/null
 if [ -n "${created:-}" ]; then
   psql -c "CREATE DATABASE driverpipelinedb"
-  psql -d driverpipelinedb -f "$root/stubs/SqlServer/tsql.sql" -f "$root/stubs/dbmail.sql" -f "$root/db/schema.sql" -f "$root/db/ebay.sql"
+  psql -d driverpipelinedb -f "$root/stubs/dbmail.sql" -f "$root/db/schema.sql" -f "$root/db/ebay.sql"
   psql -c "ALTER DATABASE driverpipelinedb SET dip.ebay_url = 'http://127.0.0.1:$ebay'"
   psql -d driverpipelinedb -c "SELECT * FROM spadm_createaccountforadmin('admin', 'admin', 'admin@example.com', '5550100', 'First', 'Admin')" >/dev/null
 fi
