@@ -65,15 +65,28 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         /// <summary>
         /// Records one order per cart item (spDRV_PlaceOrder takes its points), then sends the
-        /// confirmation email when the profile's order update alert setting equals 1.
+        /// confirmation email when the profile's order update alert setting equals 1. An item that
+        /// is not placed is explained, and the checkout stays open with the items not yet ordered.
         /// </summary>
         private void placeOrder_Button_Click(object sender, EventArgs e)
         {
             using (DriverDBEntities db = new DriverDBEntities(dbconnect))
             {
-                foreach (Catalog item in cart)
+                foreach (Catalog item in cart.ToList())
                 {
-                    db.spDRV_PlaceOrder(item.ProductID);
+                    // 1 ordered, 0 not enough points, -1 not in the active sponsor's catalog, -2 no active address.
+                    int? placed = db.spDRV_PlaceOrder(item.ProductID).First();
+                    if (placed != 1)
+                    {
+                        MessageBox.Show(placed == 0 ? "You do not have enough points for " + item.ItemName + "."
+                            : placed == -2 ? "You have no shipping address. Please add one with Change Address."
+                            : item.ItemName + " is no longer in your sponsor's catalog.", "Order Not Placed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        // The cart keeps only the items not yet ordered, so trying again orders none twice.
+                        order_Flowpanel.Controls.Clear();
+                        generateContainers();
+                        return;
+                    }
+                    cart.Remove(item);
                 }
                 // Takes the first row of the shared profile view with no filter, so the recipient
                 // depends on what that view returns; First throws if it is empty.

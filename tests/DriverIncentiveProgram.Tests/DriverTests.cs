@@ -152,6 +152,31 @@ namespace DriverIncentiveProgram.Tests
         }
 
         [Fact]
+        public void WithoutAnActiveAddressPlaceOrderOrdersNothingSendsNoMailAndKeepsTheCart()
+        {
+            AccountDetails driver = Db.NewDriver();
+            string connection = Db.Login(driver);
+            Approve(connection, NewSponsor(0.01, "5.00"), 1000);
+
+            KryptonHomePage home = Home(connection);
+            home.addToCart(All(Field<Control>(home, "itemsContainer_Panel")).OfType<Button>().Single(), EventArgs.Empty);
+            FormsController.formControl.CheckOutPage_Create(connection);
+            checkOutPage page = FormsController.formControl.checkOutPage;
+            SponsorManagerTests.AnsweringMessageBoxes(() => Invoke(page, "placeOrder_Button_Click"));
+
+            Assert.False(page.IsDisposed);
+            Assert.Single(home.LocalCart);
+            page.Close();
+            home.Close();
+            using (DriverDBEntities db = new DriverDBEntities(connection))
+            {
+                Assert.Empty(db.vwDRV_GetOrders);
+                Assert.Equal(1000, db.vwDRV_GetCurrentActiveSponsor.Single().Points);
+            }
+            Assert.Empty(Db.Outbox(driver.Email));
+        }
+
+        [Fact]
         public void PurchaseHistoryShowsPriceShippedTrackingAndAddress()
         {
             string connection = Db.Login(Db.NewDriver());

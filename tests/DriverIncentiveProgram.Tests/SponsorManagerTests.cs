@@ -423,7 +423,7 @@ namespace DriverIncentiveProgram.Tests
         }
 
         // Runs a handler that shows message boxes and answers each one Yes (or OK), as a user would.
-        private static void AnsweringMessageBoxes(Action handler)
+        internal static void AnsweringMessageBoxes(Action handler)
         {
             using (Timer timer = new Timer { Interval = 100 })
             {
