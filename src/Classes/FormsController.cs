@@ -28,7 +28,7 @@ namespace DriverIncentiveProgram_Telnoren.Classes
         /// Created once with the controller and reused, so DriverAccountCreation_Delete shows the
         /// same login window each time rather than a new one.
         /// </summary>
-        KryptonLogin loginPage = new KryptonLogin();
+        public KryptonLogin loginPage = new KryptonLogin();
         public KryptonHomePage kryptonHome;
         public PasswordResetForm passwordReset;
         public viewUserPage userEdit;

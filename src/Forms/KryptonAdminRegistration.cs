@@ -64,7 +64,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
 
         /// <summary>
-        /// The MailAddress constructor throws FormatException for malformed input. Only a parse
+        /// The MailAddress constructor throws for malformed or empty input. Only a parse
         /// that succeeds sets the flag and goes on to the submit check.
         /// </summary>
         private void EmailBox_TextChanged(object sender, EventArgs e)
@@ -73,7 +73,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             {
                 var addr = new MailAddress(EmailBox.Text);
                 var Email = addr.Address;
-            } catch (FormatException)
+            } catch
             {
                 Validation.Email = false;
                 return;

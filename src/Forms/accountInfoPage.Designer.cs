@@ -162,6 +162,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             this.changePassword_Button.Size = new System.Drawing.Size(144, 31);
             this.changePassword_Button.TabIndex = 2;
             this.changePassword_Button.Values.Text = "Change Password";
+            this.changePassword_Button.Click += new System.EventHandler(this.changePassword_Button_Click);
             // 
             // username_Output
             // 

@@ -177,5 +177,11 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             //Create a Shipping Addresses page
             FormsController.formControl.shippingAddresses_Create(dbconnect);
         }
+
+        private void changePassword_Button_Click(object sender, EventArgs e)
+        {
+            //Passwords are changed through the password reset form
+            FormsController.formControl.PasswordResetForm_Create();
+        }
     }//end of class
 }//end of namespace

@@ -38,10 +38,11 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 }
 
                 this.userInfo_Label.Values.Text = text;
+                // adminSponsorshipsAdd handles drivers and sponsor managers only.
+                this.addSponsorship_Button.Visible = viewer == DatabaseController.AccountType.Admin && (user.Role == "Driver" || user.Role == "SponsorMgr");
             }
 
             this.givePoints_Button.Visible = viewer == DatabaseController.AccountType.SponsorMgr;
-            this.addSponsorship_Button.Visible = viewer == DatabaseController.AccountType.Admin;
         }
 
         private void GivePoints_Button_Click(object sender, EventArgs e)

@@ -40,6 +40,12 @@ namespace DriverIncentiveProgram.Tests
             Assert.Contains("Name: Ann Lee", Field<Control>(page, "userInfo_Label").Text);
             Assert.True(Field<Control>(page, "addSponsorship_Button").Visible);
             page.Close();
+
+            // An admin account gets no Add Sponsorship.
+            accounts.SelectedIndex = Array.FindIndex(rows, r => r[3] == "Admin");
+            page = Field<viewUserPage>(FormsController.formControl, "viewUserPage");
+            Assert.False(Field<Control>(page, "addSponsorship_Button").Visible);
+            page.Close();
             home.Dispose();
         }
 
@@ -119,6 +125,9 @@ namespace DriverIncentiveProgram.Tests
             Assert.True(form.Visible);
 
             AccountDetails admin = Db.NewAccount("adm");
+            // Clearing the email box marks it malformed instead of throwing.
+            Field<Control>(form, "EmailBox").Text = "a";
+            Field<Control>(form, "EmailBox").Text = "";
             Field<Control>(form, "EmailBox").Text = admin.Email;
             Field<Control>(form, "UsernameBox").Text = admin.Username;
             Field<Control>(form, "PasswordBox").Text = admin.Password;
