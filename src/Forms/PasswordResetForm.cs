@@ -76,6 +76,11 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 if (output is int intOut && intOut == 1)
                 {
                     Classes.FormsController.formControl.PasswordResetForm_Delete();
+                    // From Account Settings: the session still logs in with the old password, so the user logs in again.
+                    if (Classes.FormsController.formControl.kryptonHome != null)
+                    {
+                        System.Windows.Forms.Application.Restart();
+                    }
                 }
 
             }

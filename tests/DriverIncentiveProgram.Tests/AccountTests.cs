@@ -62,6 +62,8 @@ namespace DriverIncentiveProgram.Tests
         public void PasswordResetThroughTheForm()
         {
             AccountDetails driver = Db.NewDriver();
+            // From the login window: no one is signed in.
+            FormsController.formControl.kryptonHome = null;
             FormsController.formControl.PasswordResetForm_Create();
             PasswordResetForm form = FormsController.formControl.passwordReset;
 
