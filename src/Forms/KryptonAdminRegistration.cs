@@ -65,7 +65,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         /// <summary>
         /// The MailAddress constructor throws for malformed or empty input. Only a parse
-        /// that succeeds sets the flag and goes on to the submit check.
+        /// that succeeds sets the flag.
         /// </summary>
         private void EmailBox_TextChanged(object sender, EventArgs e)
         {
@@ -76,6 +76,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             } catch
             {
                 Validation.Email = false;
+                CheckCanSubmit();
                 return;
             }
             Validation.Email = true;
@@ -87,6 +88,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             if (String.IsNullOrEmpty(UsernameBox.Text))
             {
                 Validation.Username = false;
+                CheckCanSubmit();
                 return;
             }
             Validation.Username = true;
@@ -98,11 +100,13 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             if (String.IsNullOrEmpty(PasswordBox.Text))
             {
                 Validation.Password = false;
+                CheckCanSubmit();
                 return;
             }
             if (PasswordBox.Text != PasswordConfirmBox.Text)
             {
                 Validation.Password = false;
+                CheckCanSubmit();
                 return;
             }
             Validation.Password = true;
@@ -119,11 +123,13 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             if (String.IsNullOrEmpty(PasswordConfirmBox.Text))
             {
                 Validation.Password = false;
+                CheckCanSubmit();
                 return;
             }
             if (PasswordBox.Text != PasswordConfirmBox.Text)
             {
                 Validation.Password = false;
+                CheckCanSubmit();
                 return;
             }
             Validation.Password = true;
@@ -135,6 +141,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             if (String.IsNullOrEmpty(FirstNameBox.Text))
             {
                 Validation.FirstName = false;
+                CheckCanSubmit();
                 return;
             }
             Validation.FirstName = true;
@@ -146,6 +153,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             if (String.IsNullOrEmpty(LastNameBox.Text))
             {
                 Validation.LastName = false;
+                CheckCanSubmit();
                 return;
             }
             Validation.LastName = true;
@@ -153,17 +161,18 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         }
 
         /// <summary>
-        /// The mask limits which characters can be typed. Any change marks the phone number as
-        /// valid without looking at the text.
+        /// The mask limits which characters can be typed; the number is valid once every required
+        /// digit of the mask is filled in.
         /// </summary>
         private void PhoneNumberBox_TextChanged(object sender, EventArgs e)
         {
-            Validation.PhoneNumber = true;
+            Validation.PhoneNumber = PhoneNumberBox.MaskCompleted;
             CheckCanSubmit();
         }
 
         /// <summary>
-        /// This is called only after a field passes its check.
+        /// Called after every flag change, so a field that stops passing its check disables Submit
+        /// again.
         /// </summary>
         private void CheckCanSubmit()
         {

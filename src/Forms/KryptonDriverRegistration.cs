@@ -164,6 +164,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 return;
             }
             Validation.Password = true;
+            PasswordConfirmBoxIcon.Image = OkayIcon;
             CheckCanSubmit();
         }
 
@@ -218,11 +219,11 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         private void PhoneNumberBox_TextChanged(object sender, EventArgs e)
         {
-            // Any edit counts as valid. The mask "(999) 000-0000" limits which characters can be
-            // typed, and the designer's initial text is set before this handler is attached, so
-            // the phone box must be edited once.
-            PhoneNumberBoxIcon.Image = OkayIcon;
-            Validation.PhoneNumber = true;
+            // Valid once every required digit of the mask "(999) 000-0000" is typed. The
+            // designer's initial text is set before this handler is attached, so the phone box
+            // must be edited once.
+            Validation.PhoneNumber = PhoneNumberBox.MaskCompleted;
+            PhoneNumberBoxIcon.Image = Validation.PhoneNumber ? OkayIcon : ErrorIcon;
             CheckCanSubmit();
         }
 
@@ -236,12 +237,14 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         }
 
         /// <summary>
-        /// Runs on every real close, including the one triggered by Application.Restart, but not
-        /// when the form is only hidden.
+        /// Runs on every real close, but not when the form is only hidden. When the application
+        /// exits (Application.Restart, or a logout after an admin's hidden form) the login window
+        /// may already be disposed, so it is not shown again.
         /// </summary>
         private void KryptonDriverRegistration_FormClosing(object sender, FormClosingEventArgs e)
         {
-            FormsController.formControl.DriverAccountCreation_Delete();
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                FormsController.formControl.DriverAccountCreation_Delete();
         }
     }
 }

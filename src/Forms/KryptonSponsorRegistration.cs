@@ -27,40 +27,46 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         private void SubmitButton_Click(object sender, EventArgs e)
         {
-            // Fields are checked in this order, and only the first empty one is reported, to the
-            // console only. Text made only of spaces still passes.
+            // Fields are checked in this order, and only the first failing one is reported. Text
+            // made only of spaces still passes.
             if (string.IsNullOrEmpty(this.UsernameBox.Text))
             {
-                Console.WriteLine("Username is empty"); //Username empty alert
+                MessageBox.Show("Username is empty"); //Username empty alert
             }
 
             else if (string.IsNullOrEmpty(this.PasswordBox.Text))
             {
-                Console.WriteLine("Password is empty"); //Password empty alert
+                MessageBox.Show("Password is empty"); //Password empty alert
+            }
+
+            else if (this.PasswordBox.Text != this.PasswordConfirmBox.Text)
+            {
+                MessageBox.Show("Passwords do not match");
             }
 
             else if (string.IsNullOrEmpty(this.EmailBox.Text))
             {
-                Console.WriteLine("Email is empty"); //Email empty alert
+                MessageBox.Show("Email is empty"); //Email empty alert
             }
 
             else if (string.IsNullOrEmpty(this.FirstNameBox.Text))
             {
-                Console.WriteLine("First name is empty"); //First Name empty alert
+                MessageBox.Show("First name is empty"); //First Name empty alert
             }
 
             else if (string.IsNullOrEmpty(this.LastNameBox.Text))
             {
-                Console.WriteLine("Last name is empty"); //Last name empty alert
+                MessageBox.Show("Last name is empty"); //Last name empty alert
             }
 
-            else if (string.IsNullOrEmpty(this.PhoneNumberBox.Text))
+            // The masked text keeps its literals, so an untouched box is not empty.
+            else if (!this.PhoneNumberBox.MaskCompleted)
             {
-                Console.WriteLine("Phone number is empty"); //Phone number empty alert
+                MessageBox.Show("Phone number is empty"); //Phone number empty alert
             }
-            else if (string.IsNullOrEmpty(this.IdBox.Text))
+            else if (!int.TryParse(this.IdBox.Text, out int _sponsorId))
             {
-                Console.WriteLine("Sponsor ID is empty");
+                MessageBox.Show("Sponsor ID must be a whole number");
             }
             else
             {
@@ -71,17 +77,19 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 string _firstname = FirstNameBox.Text;
                 string _lastname = LastNameBox.Text;
                 string _phonenumber = PhoneNumberBox.Text;
-                // Throws if the text is not a whole number that fits in an int, for example "12a"
-                // or "99999999999".
-                int _sponsorId = int.Parse(IdBox.Text);
                 // The context is disposed when this block ends, on success or on an exception.
                 using (DriverDBEntities ORM = new DriverDBEntities())
                 {
                     if (otherCreate)
                     {
-                        // The company name is first and last name joined with no separator, so
-                        // "Ann" and "Lee" become "AnnLee".
-                        ORM.spGST_CreateSponsorCompany(_firstname + _lastname, _firstname, _lastname, _phonenumber, _email, _username, _password);
+                        // The admin adds a manager to the sponsor company with the entered ID: 1
+                        // created, 0 no such sponsor, -2 email taken.
+                        AccountDetails account = new AccountDetails(_firstname, _lastname, _phonenumber, _email, _username, _password) { SponsorID = _sponsorId };
+                        if (DatabaseController.DatabaseAdminCreateAccount(FormsController.formControl.dbconectSave, account, DatabaseController.AccountType.SponsorMgr) != 1)
+                        {
+                            MessageBox.Show("The account was not created. Check the sponsor ID and that the email is not taken.", "Account Not Created", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
+                        }
                         Console.WriteLine("Admin sponsor creation");
                         _ = MessageBox.Show("Your account has been successfully created!", "Account Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // Refreshes the home view, using the connection it has stored, before this

@@ -94,24 +94,42 @@ namespace DriverIncentiveProgram.Tests
         public void AddDriverAndAddSponsorMakeAccountsTheAccountListShows()
         {
             FormsController.formControl.KryptonHome_Create(Db.Admin());
+            int sponsorID = SponsorID(Db.NewSponsorManager());
 
-            // What KryptonDriverRegistration and KryptonSponsorRegistration (otherCreate) submit.
+            // What KryptonDriverRegistration submits; the Add Sponsor form is filled in as a user would.
             AccountDetails driver = Db.NewAccount("drv");
             Assert.Equal(1, DatabaseController.DatabaseGuestCreateDriver(driver));
             AccountDetails manager = Db.NewAccount("spo");
-            using (DriverDBEntities db = new DriverDBEntities())
+            FormsController.formControl.SponsorAccountCreation_Create(true);
+            KryptonSponsorRegistration form = FormsController.formControl.sponsorAccountCreation;
+            void Submit(string confirm, string phone, string id)
             {
-                db.spGST_CreateSponsorCompany(manager.FirstName + manager.LastName, manager.FirstName, manager.LastName, manager.Phone, manager.Email, manager.Username, manager.Password);
+                foreach (var box in new[] { ("EmailBox", manager.Email), ("UsernameBox", manager.Username), ("PasswordBox", manager.Password), ("PasswordConfirmBox", confirm),
+                    ("FirstNameBox", "Sam"), ("LastNameBox", "Hauler"), ("PhoneNumberBox", phone), ("IdBox", id) })
+                {
+                    Field<Control>(form, box.Item1).Text = box.Item2;
+                }
+
+                SponsorManagerTests.AnsweringMessageBoxes(() => Invoke(form, "SubmitButton_Click"));
             }
 
-            FormsController.formControl.KryptonHome_Refresh(FormsController.formControl.dbconectSave);
+            // A mistyped confirmation, an untouched phone box and an ID that is not a number create nothing.
+            Submit("typo", "5550100166", sponsorID.ToString());
+            Submit(manager.Password, "", sponsorID.ToString());
+            Submit(manager.Password, "5550100166", "12a");
+            Assert.True(form.Visible);
+            Assert.Equal(-2, DatabaseController.DatabaseLogin(manager.Username, manager.Password, out _));
+
+            Submit(manager.Password, "5550100166", sponsorID.ToString());
+            Assert.False(form.Visible);
             string[] rows = Field<ListBox>(FormsController.formControl.kryptonHome, "accounts_ListBox").Items.Cast<string>().ToArray();
             Assert.Contains(rows, r => r.Contains(" " + driver.Username + " ") && r.Contains(" Driver "));
             Assert.Contains(rows, r => r.Contains(" " + manager.Username + " ") && r.Contains(" SponsorMgr "));
             FormsController.formControl.kryptonHome.Close();
 
             Assert.Equal(AccountType.Driver, DatabaseController.GetAccountType(Db.Login(driver)));
-            Assert.Equal(AccountType.SponsorMgr, DatabaseController.GetAccountType(Db.Login(manager)));
+            // The manager joins the sponsor with the entered ID.
+            Assert.Equal(sponsorID, SponsorID(manager));
         }
 
         [Fact]
@@ -136,6 +154,10 @@ namespace DriverIncentiveProgram.Tests
             Field<Control>(form, "LastNameBox").Text = "Admiral";
             Field<Control>(form, "PhoneNumberBox").Text = "5550100166";
             Assert.True(Field<Control>(form, "SubmitButton").Enabled);
+            // A field cleared again disables Submit.
+            Field<Control>(form, "UsernameBox").Text = "";
+            Assert.False(Field<Control>(form, "SubmitButton").Enabled);
+            Field<Control>(form, "UsernameBox").Text = admin.Username;
             Invoke(form, "SubmitButton_Click");
             Assert.False(form.Visible);
 
