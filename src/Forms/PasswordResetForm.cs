@@ -66,6 +66,11 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             {
                 return;
             }
+            if (PasswordBox.Text != ConfirmPasswordBox.Text)
+            {
+                MessageBox.Show("The passwords do not match.", "Password Not Set", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             using (DriverDBEntities db = new DriverDBEntities())
             {

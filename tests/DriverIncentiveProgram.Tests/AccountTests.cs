@@ -73,12 +73,20 @@ namespace DriverIncentiveProgram.Tests
             int code = int.Parse(Regex.Match(mail, @"is (\d{6})").Groups[1].Value);
 
             Field<Control>(form, "PasswordBox").Text = "newSecret";
+            Field<Control>(form, "ConfirmPasswordBox").Text = "newSecret";
             Field<Control>(form, "ResetCodeBox").Text = (code == 999999 ? code - 1 : code + 1).ToString();
             Invoke(form, "ResetButton_Click");
             Assert.True(form.Visible);
             Assert.Equal(0, DatabaseController.DatabaseLogin(driver.Username, driver.Password, out _));
 
+            // The right code with a mistyped confirmation sets nothing.
             Field<Control>(form, "ResetCodeBox").Text = code.ToString();
+            Field<Control>(form, "ConfirmPasswordBox").Text = "newSecreT";
+            SponsorManagerTests.AnsweringMessageBoxes(() => Invoke(form, "ResetButton_Click"));
+            Assert.True(form.Visible);
+            Assert.Equal(0, DatabaseController.DatabaseLogin(driver.Username, driver.Password, out _));
+
+            Field<Control>(form, "ConfirmPasswordBox").Text = "newSecret";
             Invoke(form, "ResetButton_Click");
             Assert.False(form.Visible);
             Assert.Equal(-2, DatabaseController.DatabaseLogin(driver.Username, driver.Password, out _));
