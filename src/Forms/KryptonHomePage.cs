@@ -487,9 +487,8 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                         try
                         {
                             // The image is loaded through Bitmap and then converted back to bytes.
-                            // A file the dialog accepted but that is not a valid image throws here
-                            // and only writes a console message. Nothing is written to the
-                            // database in that case.
+                            // A file the dialog accepted but that is not a valid image throws here,
+                            // and nothing is written to the database in that case.
                             using (System.Drawing.Bitmap image =
                                 new System.Drawing.Bitmap(ProfilePictureFileDialog.FileName))
                             {
@@ -511,7 +510,8 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                         }
                         catch
                         {
-                            Console.WriteLine("Image not a correct format.");
+                            // Also reached when the database update fails.
+                            MessageBox.Show("The picture could not be changed.", "Change Avatar", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -683,13 +683,18 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             // Any change to category_Listbox's items must be made here as well.
             int[] categoryIDs = { 0, 267, 12576, 11450, 1, 293, 281, 14308, 26395, 11700, 281, 11232, 11233, 888, 220, 3252 };
             error_Label.Text = "Searching...";
+            compCatalog_FlowLayoutPanel.Controls.Clear();
             // Any failure, including an index outside the array, only shows the retry message.
             try
             {
                 using (DriverDBEntities db = new DriverDBEntities(dbConnection))
                 {
                     string cat = categoryIDs[category_Listbox.SelectedIndex].ToString();
-                    db.spSPO_EbayCategorySearch(cat);
+                    // The results fill the panel as the keyword search's do.
+                    foreach (spSPO_EbayKeywordSearch_Result item in db.spSPO_EbayCategorySearch(cat))
+                    {
+                        populateCat(item.title, "Available", item.price.ToString(), item.subtitle, long.Parse(item.id), item.galleryURL);
+                    }
                 }
                 error_Label.Text = "Search Complete";
             }
@@ -856,8 +861,8 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         
         public void addToCatalog(object sender, EventArgs e)
         {
-            // Only clicks from a cartButton are handled. Database errors are swallowed, so a
-            // failed add gives no feedback.
+            // Only clicks from a cartButton are handled. A database error is reported in a
+            // message box.
             cartButton cartbttn = sender as cartButton;
             if (cartbttn != null)
             {
@@ -872,6 +877,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     }
                     catch
                     {
+                        MessageBox.Show("The item could not be added to the catalog.", "Catalog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

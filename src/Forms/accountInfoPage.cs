@@ -136,10 +136,13 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 using (DriverDBEntities dc = new DriverDBEntities(dbconnect))
                 {
                     var Driver = dc.vwSharedProfileElements.First();
-                    // float.Parse uses the current culture and throws on empty or non-numeric text
-                    // before anything is sent. For example, "0.05" means one point is worth five
-                    // cents.
-                    float pointsVal = float.Parse(pointsVal_Textbox.Text);
+                    // Parsed in the current culture; empty or non-numeric text is reported and
+                    // nothing is sent. For example, "0.05" means one point is worth five cents.
+                    if (!float.TryParse(pointsVal_Textbox.Text, out float pointsVal))
+                    {
+                        MessageBox.Show("The point value must be a number, for example 0.05.", "Settings Not Saved", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     // The sponsor path sends null for the three alert flags and fills the company
                     // name, description and point value.
                     dc.spSelfUpdateProfile(Driver.UserID, 1, Driver.Picture, phone, Driver.Description, email,

@@ -195,6 +195,9 @@ namespace DriverIncentiveProgram.Tests
             Assert.Empty(panel.Controls);
             AccountTests.Field<ListBox>(home, "category_Listbox").SelectedIndex = 1;
             Assert.Equal("Search Complete", AccountTests.Field<Control>(home, "error_Label").Text);
+            // Books: the two books of the marketplace.
+            Assert.Equal(new[] { "Paperback Road Atlas of the United States", "Truck Driver Log Book" },
+                panel.Controls.Cast<Control>().Select(t => Descendants(t).OfType<Label>().First().Text).OrderBy(name => name).ToArray());
         }
 
         [Fact]
@@ -308,6 +311,8 @@ namespace DriverIncentiveProgram.Tests
             accountInfoPage page = FormsController.formControl.accountInfo;
             AccountTests.Field<Control>(page, "sponsorCompany_Output").Text = "Road Co";
             AccountTests.Field<Control>(page, "companyDescription_Output").Text = "We haul";
+            AccountTests.Field<Control>(page, "pointsVal_Textbox").Text = "abc";
+            AnsweringMessageBoxes(() => AccountTests.Invoke(page, "Save_Button_Click"));
             AccountTests.Field<Control>(page, "pointsVal_Textbox").Text = "0.05";
             AnsweringMessageBoxes(() => AccountTests.Invoke(page, "Save_Button_Click"));
 
