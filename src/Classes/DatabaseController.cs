@@ -13,9 +13,9 @@ namespace DriverIncentiveProgram_Telnoren.Classes
 	public static class DatabaseController
 	{
 		/// <summary>
-		/// Returns 0 on success (or on an unclassified connect failure), -1 for empty credentials,
-		/// -2 for a rejected login, -3 when the host cannot be reached. On any non-zero code the
-		/// out connection stays empty.
+		/// Returns 0 on success, -1 for empty credentials, -2 for a rejected login, -3 when the host
+		/// cannot be reached or the connect fails otherwise. On any non-zero code the out
+		/// connection stays empty.
 		/// </summary>
 		public static int DatabaseLogin(string username, string password, out string connection)
 		{
@@ -52,7 +52,7 @@ namespace DriverIncentiveProgram_Telnoren.Classes
                 try
                 {
                     // A cast failure (inner exception not a SqlException) or the rethrow below
-                    // both land in the outer catch, so such errors end with a return of 0 and an
+                    // both land in the outer catch, so such errors end with a return of -3 and an
                     // empty connection.
                     if(((System.Data.SqlClient.SqlException) ex.InnerException).Number == 18456)
                     {
@@ -67,17 +67,16 @@ namespace DriverIncentiveProgram_Telnoren.Classes
                     else
                     {
                         // Rethrows into the enclosing try, not to the caller; the catch below
-                        // swallows it.
+                        // turns it into -3.
                         throw;
                     }
                 }
                 catch
                 {
                     Console.Error.WriteLine("Shit broke");
+                    return -3;
                 }
             }
-            // Also reached after a swallowed error, so callers should check that connection is
-            // non-empty rather than trust 0 alone.
             return 0;
         }
 

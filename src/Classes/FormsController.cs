@@ -111,9 +111,8 @@ namespace DriverIncentiveProgram_Telnoren.Classes
 		 */
         public void adminSponsorshipAddPage_Refresh(string dbconnection, int userid)
         {
-            // Hide, not Close, so the old form stays alive and undisposed; repeated refreshes keep
-            // adding hidden windows.
-            adminSponsorshipAddPage.Hide();
+            // Close disposes the old window before the replacement is shown.
+            adminSponsorshipAddPage.Close();
             adminSponsorshipAddPage = new adminSponsorshipsAdd(dbconnection, userid);
             adminSponsorshipAddPage.Show();
         }
@@ -132,9 +131,9 @@ namespace DriverIncentiveProgram_Telnoren.Classes
 		 */
         public void shippingAddress_Refresh(string dbconnection)
         {
-            // Same hide-and-replace pattern as the sponsorship refresh; shippingAddresses_Create
+            // Same close-and-replace pattern as the sponsorship refresh; shippingAddresses_Create
             // must have run first or this throws.
-            shippingAddresses.Hide();
+            shippingAddresses.Close();
             shippingAddresses = new shippingAddresses(dbconnection);
             shippingAddresses.Show();
         }

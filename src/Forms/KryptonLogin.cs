@@ -78,10 +78,10 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     // Hide current form
                     this.Hide();
                     break;
-                // No message is written to error_Label here, so an earlier error text stays
-                // visible after an empty-field attempt.
+                // An earlier error text is cleared, as it no longer applies.
                 case -1:
                     Console.WriteLine("Empty credential field. End login process");
+                    error_Label.Text = "";
                     break;
                 case -2:
                     Console.WriteLine("Something went wrong: Login failed");

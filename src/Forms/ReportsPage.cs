@@ -44,8 +44,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     // Slot 0 holds the header, then one slot per driver: 3 drivers give 4 entries.
                     driversNumbers = new string[drivers.Count + 1];
 
-                    // TimeOfDay gives the time only, without the date.
-                    driversNumbers[count] = "Driver Report Generated On: " + DateTime.Now.TimeOfDay;
+                    driversNumbers[count] = "Driver Report Generated On: " + DateTime.Now;
                     count++;
                     foreach (var driver in drivers)
                     {
@@ -75,7 +74,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     // the total: 3 items give 5 entries.
                     purchases = new string[items.Count + 2];
 
-                    purchases[count] = "Purchase Report Generated On: " + DateTime.Now.TimeOfDay;
+                    purchases[count] = "Purchase Report Generated On: " + DateTime.Now;
                     count++;
 
                     decimal total = 0;
@@ -108,7 +107,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     driversNumbers = new string[drivers.Count +2];
 
                     
-                    driversNumbers[count] = "Points Report Generated On: " + DateTime.Now.TimeOfDay;
+                    driversNumbers[count] = "Points Report Generated On: " + DateTime.Now;
                     count++;
 
                     int points = 0;
