@@ -71,34 +71,43 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         private void DriverOrder_Load(object sender, EventArgs e)
         {
-            using (var db = new DriverDBEntities(dbconnection))
+            try
             {
-                // Order details are looked up by driverID and only the first row is used, so this
-                // form shows one order per driver. First() throws if the driver has no order,
-                // address or profile row.
-                fnSPO_GetOrderDetails_Result orderDetails = db.fnSPO_GetOrderDetails(driverID).First();
-                fnSPO_GetDriverInfo_Result driverInfo = db.fnSPO_GetDriverInfo(driverID).First();
-                fnGetAddress_Result driverAddress = db.fnGetAddress(driverID).First();
-                fnGetProductInfo_Result productdetails = db.fnGetProductInfo(orderDetails.ProductID).First();
+                using (var db = new DriverDBEntities(dbconnection))
+                {
+                    // Order details are looked up by driverID and only the first row is used, so
+                    // this form shows one order per driver. First() throws if the driver has no
+                    // order (one placed since the list was read), address or profile row, and then
+                    // the form says so and closes.
+                    fnSPO_GetOrderDetails_Result orderDetails = db.fnSPO_GetOrderDetails(driverID).First();
+                    fnSPO_GetDriverInfo_Result driverInfo = db.fnSPO_GetDriverInfo(driverID).First();
+                    fnGetAddress_Result driverAddress = db.fnGetAddress(driverID).First();
+                    fnGetProductInfo_Result productdetails = db.fnGetProductInfo(orderDetails.ProductID).First();
 
-                ordernumber_Label.Text = "Order Number: " + orderDetails.OrderID;
-                // Stored for placeOrder_Button_Click, which passes it to spSPO_PlaceOrder; until
-                // this Load handler runs it is 0.
-                orderNumber = orderDetails.OrderID;
+                    ordernumber_Label.Text = "Order Number: " + orderDetails.OrderID;
+                    // Stored for placeOrder_Button_Click, which passes it to spSPO_PlaceOrder; until
+                    // this Load handler runs it is 0.
+                    orderNumber = orderDetails.OrderID;
 
-                buyer_Label.Text = "Driver: " + driverInfo.NameFirst +  " " + driverInfo.NameLast;
+                    buyer_Label.Text = "Driver: " + driverInfo.NameFirst +  " " + driverInfo.NameLast;
 
-                address_Label.Text = "Shipping Address: " + driverAddress.AddressL1 + " " 
-                    + driverAddress.City + " " + driverAddress.State + " " + driverAddress.Zip;
+                    address_Label.Text = "Shipping Address: " + driverAddress.AddressL1 + " " 
+                        + driverAddress.City + " " + driverAddress.State + " " + driverAddress.Zip;
 
-                productID_Label.Text = "Ebay Product Number: " + productdetails.ProductCode;
-                // Kept for openInBrowser_Button_Click, which appends it to the item URL; before
-                // load it is null and the URL ends at "/itm/".
-                productNumber = productdetails.ProductCode;
+                    productID_Label.Text = "Ebay Product Number: " + productdetails.ProductCode;
+                    // Kept for openInBrowser_Button_Click, which appends it to the item URL; before
+                    // load it is null and the URL ends at "/itm/".
+                    productNumber = productdetails.ProductCode;
 
-                productName_Label.Text = "Product Name: " + productdetails.ItemName;
+                    productName_Label.Text = "Product Name: " + productdetails.ItemName;
 
-                price_Label.Text = "Product Price: $" + productdetails.Price;
+                    price_Label.Text = "Product Price: $" + productdetails.Price;
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBox.Show("This order could not be opened. It may have been placed already.", "Pending Orders", MessageBoxButtons.OK);
+                this.Close();
             }
         }
 

@@ -85,14 +85,16 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         {
             try {
 
-                // Index 0 is the header. Clearing the list during refresh gives -1, which is not
-                // 0, so drivers[-1] throws and the empty catch swallows the error.
-                if (orders_Listbox.SelectedIndex != 0) {
+                // Index 0 is the header. Clearing the list during refresh gives -1, which opens
+                // nothing.
+                if (orders_Listbox.SelectedIndex > 0) {
                     System.Console.WriteLine(drivers[orders_Listbox.SelectedIndex]);
                     FormsController.formControl.driverOrderPage_Create(dbconnection, drivers[orders_Listbox.SelectedIndex]);
                 }
             }
-            catch { }
+            catch {
+                MessageBox.Show("The order could not be opened.", "Pending Orders", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
