@@ -62,9 +62,9 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         private void LoginButton_Click(object sender, EventArgs e)
         {
 
-            // userType is only meaningful when the result is 0, where it selects which home screen
-            // to build.
-            int authorizeResult = DatabaseController.DatabaseLogin(UsernameBox.Text, PasswordBox.Text, out string userType);
+            // connection is only meaningful when the result is 0, where the home screen is built
+            // from it.
+            int authorizeResult = DatabaseController.DatabaseLogin(UsernameBox.Text, PasswordBox.Text, out string connection);
 
             // DatabaseLogin returns 0 on success, -1 for an empty field, -2 for bad credentials
             // and -3 for a failed connection; any other code is shown as a connection error.
@@ -74,7 +74,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 // screen; the form is only hidden, not closed, so it can be shown again.
                 case 0:
                     //Open User Homepage;
-                    FormsController.formControl.KryptonHome_Create(userType);
+                    FormsController.formControl.KryptonHome_Create(connection);
                     // Hide current form
                     this.Hide();
                     break;
