@@ -62,8 +62,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     // The row text is display only; the selection handler reads the id from
                     // drivers, not from this string.
                     this.pendingDrivers_ListBox.Items.Add("User ID: " + vw.UserID.ToString() + "     |     License ID: " +vw.License);
-                    // The cast throws if the view returns a null UserID.
-                    this.drivers[iter].userid = (int) vw.UserID;
+                    this.drivers[iter].userid = vw.UserID;
                     this.drivers[iter].license = vw.License;
                     this.drivers[iter].description = vw.ApplicationDescription;
                     iter++;

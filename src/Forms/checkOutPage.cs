@@ -90,16 +90,15 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                 }
                 // Takes the first row of the shared profile view with no filter, so the recipient
                 // depends on what that view returns; First throws if it is empty.
-                var query = db.vwSharedProfileElements.First();
-                string email = query.Email;
+                var profile = db.vwSharedProfileElements.First();
+                string email = profile.Email;
                 // Get the order update alert status
-                int? orderUpdateAlert = db.fnGetSettings(query.UserID).First().orderUpdateAlert;
+                int? orderUpdateAlert = db.fnGetSettings(profile.UserID).First().orderUpdateAlert;
 
                 // if order update alerts are on, send mail
-                int alert = 1;
                 // Comparing int? to 1 is false when the setting is null, so a missing setting
                 // sends no mail.
-                if (orderUpdateAlert == alert)
+                if (orderUpdateAlert == 1)
                 {
                     // Mail is sent through the spSendMail stored procedure inside the same
                     // context, so a failure surfaces as a database exception here.
@@ -145,9 +144,9 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         /// Dollars over the sponsor's point value (the dollars one point is worth), rounded up, as
         /// spDRV_PlaceOrder takes them; the decimals keep 12.99 / 0.01 at 1299.
         /// </summary>
-        private float dollarsToPoints(float dollars, float points)
+        private float dollarsToPoints(float dollars, float pointValue)
         {
-            return (float)Math.Ceiling((decimal)dollars / (decimal)points);
+            return (float)Math.Ceiling((decimal)dollars / (decimal)pointValue);
         }
 
         protected override void Dispose(bool disposing)
