@@ -5,7 +5,7 @@ using DriverIncentiveProgram_Telnoren.Classes;
 
 namespace DriverIncentiveProgram_Telnoren.Forms
 {
-    public class KryptonAdminRegistration : global::ComponentFactory.Krypton.Toolkit.KryptonForm
+    public class KryptonAdminRegistration : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
         /// <summary>
         /// There is one flag per required field. All six start false, matching the Submit button,
@@ -29,7 +29,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             }
         }
 
-        private KryptonAdminRegistration.RegistrationValidationState Validation = new KryptonAdminRegistration.RegistrationValidationState();
+        private RegistrationValidationState Validation = new RegistrationValidationState();
 
         public KryptonAdminRegistration()
         {
@@ -193,24 +193,24 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         private void InitializeComponent()
         {
-            this.LoginDetailsGroup = new global::ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
-            this.PasswordConfirmLabel = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.PasswordLabel = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.UsernameLabel = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.EmailLabel = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.PasswordConfirmBox = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.PasswordBox = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.UsernameBox = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.EmailBox = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.AccountInfoGroup = new global::ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
-            this.PhoneNumberBox = new global::ComponentFactory.Krypton.Toolkit.KryptonMaskedTextBox();
-            this.PhoneNumberLabel = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.LastNameLabel = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.FirstNameLabel = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.LastNameBox = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.FirstNameBox = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.CancelButton = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.SubmitButton = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.LoginDetailsGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
+            this.PasswordConfirmLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.PasswordLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.UsernameLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.EmailLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.PasswordConfirmBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.PasswordBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.UsernameBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.EmailBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.AccountInfoGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
+            this.PhoneNumberBox = new ComponentFactory.Krypton.Toolkit.KryptonMaskedTextBox();
+            this.PhoneNumberLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.LastNameLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.FirstNameLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.LastNameBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.FirstNameBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.CancelButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.SubmitButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             ((System.ComponentModel.ISupportInitialize)(this.LoginDetailsGroup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LoginDetailsGroup.Panel)).BeginInit();
             this.LoginDetailsGroup.Panel.SuspendLayout();
@@ -453,42 +453,42 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
         }
 
-        private global::System.ComponentModel.IContainer components = null;
+        private System.ComponentModel.IContainer components = null;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonGroupBox LoginDetailsGroup;
+        private ComponentFactory.Krypton.Toolkit.KryptonGroupBox LoginDetailsGroup;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonGroupBox AccountInfoGroup;
+        private ComponentFactory.Krypton.Toolkit.KryptonGroupBox AccountInfoGroup;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonLabel PasswordConfirmLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel PasswordConfirmLabel;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonLabel PasswordLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel PasswordLabel;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonLabel UsernameLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel UsernameLabel;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonLabel EmailLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel EmailLabel;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox PasswordConfirmBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonTextBox PasswordConfirmBox;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox PasswordBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonTextBox PasswordBox;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox UsernameBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonTextBox UsernameBox;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox EmailBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonTextBox EmailBox;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonMaskedTextBox PhoneNumberBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonMaskedTextBox PhoneNumberBox;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonLabel PhoneNumberLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel PhoneNumberLabel;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonLabel LastNameLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel LastNameLabel;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonLabel FirstNameLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel FirstNameLabel;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox LastNameBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonTextBox LastNameBox;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox FirstNameBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonTextBox FirstNameBox;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonButton CancelButton;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton CancelButton;
 
-        private global::ComponentFactory.Krypton.Toolkit.KryptonButton SubmitButton;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton SubmitButton;
     }
 }

@@ -21,7 +21,6 @@ namespace DriverIncentiveProgram_Telnoren.Forms
         {
             this.InitializeComponent();
             this.otherCreate = other;
-            string username = UsernameBox.Text;
         }
 
 
@@ -91,7 +90,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                             return;
                         }
                         Console.WriteLine("Admin sponsor creation");
-                        _ = MessageBox.Show("Your account has been successfully created!", "Account Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Your account has been successfully created!", "Account Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // Refreshes the home view, using the connection it has stored, before this
                         // window is hidden.
                         FormsController.formControl.KryptonHome_Refresh(FormsController.formControl.dbconectSave);
@@ -100,7 +99,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     else
                     {
                         ORM.spGST_CreateSponsorCompany(_firstname + _lastname, _firstname, _lastname, _phonenumber, _email, _username, _password);
-                        _ = MessageBox.Show("Your account has been successfully created!", "Account Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Your account has been successfully created!", "Account Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // Shuts down and starts a new instance, so the user begins again from the
                         // application's first window.
                         Application.Restart();
