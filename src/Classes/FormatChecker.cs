@@ -11,14 +11,8 @@ namespace DriverIncentiveProgram_Telnoren.Classes
     {
         public bool SqlInjectionCheck(string data)
         {
-            var x = false;
             // Rejects the LIKE wildcards and both quote characters. A null argument throws.
-            if (data.Contains('%') || data.Contains('_') || data.Contains("'") || data.Contains('"'))
-            {
-                x = true;
-            }
-
-            return x;
+            return data.Contains('%') || data.Contains('_') || data.Contains("'") || data.Contains('"');
         }
         public bool EmailCheck(string email)
         {

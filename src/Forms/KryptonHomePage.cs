@@ -477,13 +477,8 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             {
                 using (DriverDBEntities db = new DriverDBEntities(dbConnection))
                 {
-                    string fileName = ProfilePictureFileDialog.FileName;
-
-
                     using (System.IO.Stream fileStream = ProfilePictureFileDialog.OpenFile())
                     {
-                        ImageConverter converter = new ImageConverter();
-
                         try
                         {
                             // The image is loaded through Bitmap and then converted back to bytes.
@@ -493,8 +488,6 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                                 new System.Drawing.Bitmap(ProfilePictureFileDialog.FileName))
                             {
                                 byte[] data = (byte[])new ImageConverter().ConvertTo(image, typeof(byte[]));
-
-                                ObjectParameter pictureParam = new ObjectParameter("picture", data);
 
                                 // The update has no WHERE clause. It depends on the view holding
                                 // only the current user's row, as the First() calls elsewhere
