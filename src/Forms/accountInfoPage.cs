@@ -46,27 +46,27 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             using (DriverDBEntities dc = new DriverDBEntities(dbconnect))
             {
                 //Populates Profile Info
-                var Sponsor = dc.vwSharedProfileElements.First();
+                var profile = dc.vwSharedProfileElements.First();
 
-                fullName_Output.Text = Sponsor.NameFirst + " " + Sponsor.NameLast;
-                email_Output.Text = Sponsor.Email;
-                phone_Output.Text = Sponsor.Phone;
-                username_Output.Text = Sponsor.Username;
+                fullName_Output.Text = profile.NameFirst + " " + profile.NameLast;
+                email_Output.Text = profile.Email;
+                phone_Output.Text = profile.Phone;
+                username_Output.Text = profile.Username;
 
                 if (userType == "Driver")
                 {
                     // Alert flags come back as integers, and only 1 ticks a box. Any other value
                     // leaves the box at its designer default of unchecked.
-                    var driver = dc.fnGetSettings(dc.vwSharedProfileElements.ToList().First().UserID).First();
-                    if (driver.orderIssueAlert == 1)
+                    var settings = dc.fnGetSettings(dc.vwSharedProfileElements.ToList().First().UserID).First();
+                    if (settings.orderIssueAlert == 1)
                     {//Check box if alert is active
                         ordersIssue_CheckBox.Checked = true;
                     }
-                    if (driver.orderUpdateAlert == 1)
+                    if (settings.orderUpdateAlert == 1)
                     {//Check box if alert is active
                         ordersUpdateAlert_Checkbox.Checked = true;
                     }
-                    if (driver.pointsAlert == 1)
+                    if (settings.pointsAlert == 1)
                     {//Check box if alert is active
                         pointsUpdateAlert_CheckBox.Checked = true;
                     }
@@ -121,12 +121,12 @@ namespace DriverIncentiveProgram_Telnoren.Forms
 
                 using (DriverDBEntities dc = new DriverDBEntities(dbconnect))
                 {
-                    var Driver = dc.vwSharedProfileElements.First();
-                    System.Console.WriteLine("Sending Changes for: " + Driver.UserID);
+                    var profile = dc.vwSharedProfileElements.First();
+                    System.Console.WriteLine("Sending Changes for: " + profile.UserID);
                     // The second argument is 0 on the driver path and 1 on the sponsor path. The
                     // four nulls fill the sponsor-only slots, and the last three slots carry the
                     // alert flags.
-                    dc.spSelfUpdateProfile(Driver.UserID, 0, Driver.Picture, phone, Driver.Description, email, null, null, null, null, orderIssue, ordersUpdate, pointsIssue);
+                    dc.spSelfUpdateProfile(profile.UserID, 0, profile.Picture, phone, profile.Description, email, null, null, null, null, orderIssue, ordersUpdate, pointsIssue);
                 }
                 //Alert user that changes have been saved
                 MessageBox.Show("Your account has been updated.", "Settings Saved", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -135,7 +135,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
             {//Update the SponsorMgr userType using the spSelfUpdateProfile Procedure
                 using (DriverDBEntities dc = new DriverDBEntities(dbconnect))
                 {
-                    var Driver = dc.vwSharedProfileElements.First();
+                    var profile = dc.vwSharedProfileElements.First();
                     // Parsed in the current culture; empty or non-numeric text is reported and
                     // nothing is sent. For example, "0.05" means one point is worth five cents.
                     if (!float.TryParse(pointsVal_Textbox.Text, out float pointsVal))
@@ -145,7 +145,7 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     }
                     // The sponsor path sends null for the three alert flags and fills the company
                     // name, description and point value.
-                    dc.spSelfUpdateProfile(Driver.UserID, 1, Driver.Picture, phone, Driver.Description, email,
+                    dc.spSelfUpdateProfile(profile.UserID, 1, profile.Picture, phone, profile.Description, email,
                         sponsorCompany_Output.Text, companyDescription_Output.Text, null, pointsVal, null, null, null);
                 }
                 //Alert user that changes have been saved

@@ -112,19 +112,19 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     this.available_Listbox.Items.Add(toAdd);
 
                     toAdd = string.Empty;
-                    foreach (var type in availUser)
+                    foreach (var sponsor in availUser)
                     {
-                        colData = type.SponsorID.ToString();
+                        colData = sponsor.SponsorID.ToString();
                         toAdd += string.Format("{0,-12}", colData);
-                        colData = type.SponsorName;
+                        colData = sponsor.SponsorName;
                         toAdd += string.Format("{0,-28}", colData);
-                        colData = type.SponsorDesc;
+                        colData = sponsor.SponsorDesc;
                         toAdd += string.Format("{0,-30}", colData);
 
                         this.available_Listbox.Items.Add(toAdd);
                         // Stores the ID that goes with the row just added, so a selected index can
                         // be turned back into an ID.
-                        this.users[i] = type.SponsorID;
+                        this.users[i] = sponsor.SponsorID;
                         i++;
                         colData = string.Empty;
                         toAdd = string.Empty;
@@ -150,17 +150,17 @@ namespace DriverIncentiveProgram_Telnoren.Forms
                     this.available_Listbox.Items.Add(toAdd);
                     toAdd = string.Empty;
 
-                    foreach (var type in availUser)
+                    foreach (var driver in availUser)
                     {
-                        colData = type.UserID.ToString();
+                        colData = driver.UserID.ToString();
                         toAdd += string.Format("{0,-12}", colData);
-                        colData = type.NameFirst + " " + type.NameLast;
+                        colData = driver.NameFirst + " " + driver.NameLast;
                         toAdd += string.Format("{0,-28}", colData);
-                        colData = type.Email;
+                        colData = driver.Email;
                         toAdd += string.Format("{0,-30}", colData);
 
                         this.available_Listbox.Items.Add(toAdd);
-                        this.users[i] = type.UserID;
+                        this.users[i] = driver.UserID;
                         i++;
                         colData = string.Empty;
                         toAdd = string.Empty;
